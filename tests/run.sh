@@ -5,7 +5,7 @@ cd "$(dirname "$0")/.."
 dotnet build src/pets -nologo -v q >/dev/null || { echo "0 passed, 1 failed"; exit 1; }
 
 output=$( (sleep 1; for key in 1 2 3 4; do printf ' '; sleep 0.3; done) |
-    timeout 60 script -q -e -c src/pets/bin/Debug/net10.0/pets /dev/null)
+    timeout 60 script -q -e -c "dotnet run --no-build --project src/pets" /dev/null)
 status=$?
 # Drop control sequences, carriage returns and the echoed spaces, then blank lines.
 lines=$(printf '%s\n' "$output" |
