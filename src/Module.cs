@@ -2,7 +2,7 @@ internal partial class Module
 {
 	public static unsafe boost.filesystem.Path.Iterator* IncrementIterator(boost.IteratorFacade* facade)
 	{
-		cba((boost.filesystem.Path.Iterator*)facade);
+		StepPathIteratorForward((boost.filesystem.Path.Iterator*)facade);
 		return (boost.filesystem.Path.Iterator*)facade;
 	}
 
@@ -73,7 +73,7 @@ internal partial class Module
 
 	public static unsafe boost.filesystem.Path.Iterator* DecrementIterator(boost.IteratorFacade* facade)
 	{
-		cbb((boost.filesystem.Path.Iterator*)facade);
+		StepPathIteratorBack((boost.filesystem.Path.Iterator*)facade);
 		return (boost.filesystem.Path.Iterator*)facade;
 	}
 
@@ -149,7 +149,7 @@ internal partial class Module
 
 	public static unsafe DLBaseImage** UninitializedCopyImages(std.ImageList.ConstIterator _First, std.ImageList.ConstIterator _Last, DLBaseImage** _Dest, std.ImageAllocator* _Al)
 	{
-		return cas(_First, _Last, _Dest, _Al, default(std._Nonscalar_ptr_iterator_tag));
+		return UninitializedCopy(_First, _Last, _Dest, _Al, default(std._Nonscalar_ptr_iterator_tag));
 	}
 
 	public static unsafe DLZone** CopyZonePointers(DLZone** _First, DLZone** _Last, DLZone** _Dest, std._Scalar_ptr_iterator_tag tag)
@@ -194,7 +194,7 @@ internal partial class Module
 
 	public static unsafe std.String* UninitializedCopyStrings(std.String* _First, std.String* _Last, std.String* _Dest, std.StringAllocator* _Al)
 	{
-		return cat(_First, _Last, _Dest, _Al, default(std._Nonscalar_ptr_iterator_tag));
+		return UninitializedCopy(_First, _Last, _Dest, _Al, default(std._Nonscalar_ptr_iterator_tag));
 	}
 
 	public static unsafe std.String* CopyStringsBackward(std.String* _First, std.String* _Last, std.String* _Dest, std._Nonscalar_ptr_iterator_tag tag)
@@ -240,7 +240,7 @@ internal partial class Module
 
 	public static unsafe void IncrementDirectoryIterator(boost.filesystem.DirectoryIterator* f)
 	{
-		can(f);
+		StepDirectoryIterator(f);
 	}
 
 	public static unsafe std.String* DereferencePathIterator(boost.filesystem.Path.Iterator* f)
@@ -250,22 +250,22 @@ internal partial class Module
 
 	public static unsafe void IncrementPathIterator(boost.filesystem.Path.Iterator* f)
 	{
-		cba(f);
+		StepPathIteratorForward(f);
 	}
 
 	public static unsafe void Distance(std.StringList.Iterator _First, std.StringList.Iterator _Last, uint* _Off)
 	{
-		cav(_First, _Last, _Off, default(std.bidirectional_iterator_tag));
+		Distance(_First, _Last, _Off, default(std.bidirectional_iterator_tag));
 	}
 
 	public static unsafe void InsertRange(std.StringList* list, std.StringList.Iterator _Where, std.StringList.Iterator _First, std.StringList.Iterator _Last)
 	{
-		caw(list, _Where, _First, _Last, default(std.forward_iterator_tag));
+		InsertRange(list, _Where, _First, _Last, default(std.forward_iterator_tag));
 	}
 
 	public static unsafe void DecrementPathIterator(boost.filesystem.Path.Iterator* f)
 	{
-		cbb(f);
+		StepPathIteratorBack(f);
 	}
 
 	public static unsafe std.String* MoveString(std.String* x)
@@ -421,12 +421,12 @@ internal partial class Module
 
 	public static unsafe void AdvancePathIterator(boost.filesystem.Path.Iterator* iterator)
 	{
-		cba(iterator);
+		StepPathIteratorForward(iterator);
 	}
 
 	public static unsafe void RetreatPathIterator(boost.filesystem.Path.Iterator* iterator)
 	{
-		cbb(iterator);
+		StepPathIteratorBack(iterator);
 	}
 
 	public static unsafe boost.ErrorImpPtr* ConstructErrorImpPtr(boost.ErrorImpPtr* pointer)
@@ -1025,7 +1025,7 @@ internal partial class Module
 
 	public static unsafe std.StringMap.Iterator* IncrementStringMapIterator(std.StringMap.Iterator* iterator)
 	{
-		cgi((std.StringMap.ConstIterator*)iterator);
+		StepStringMapIterator((std.StringMap.ConstIterator*)iterator);
 		return iterator;
 	}
 
@@ -1036,7 +1036,7 @@ internal partial class Module
 
 	public static unsafe std.StringMap.ConstIterator* IncrementStringMapConstIterator(std.StringMap.ConstIterator* iterator)
 	{
-		cgi(iterator);
+		StepStringMapIterator(iterator);
 		return iterator;
 	}
 
