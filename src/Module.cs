@@ -47,7 +47,7 @@ internal partial class Module
 
 	public static unsafe std.String* CopyPathString(boost.filesystem.Path* path, std.String* result)
 	{
-		btw(path, result);
+		GetPathString(path, result);
 		return result;
 	}
 
@@ -93,9 +93,9 @@ internal partial class Module
 
 	public static unsafe boost.filesystem.Path* RemoveFilename(boost.filesystem.Path* path)
 	{
-		// Everything is erased from the position byb returns up to the end. uint.MaxValue means
+		// Everything is erased from the position FilenamePosition returns up to the end. uint.MaxValue means
 		// "to the end".
-		auc((std.String*)path, byb((std.String*)path, *(uint*)((byte*)path + 20)), uint.MaxValue);
+		EraseString((std.String*)path, FilenamePosition((std.String*)path, *(uint*)((byte*)path + 20)), uint.MaxValue);
 		return path;
 	}
 
@@ -112,7 +112,7 @@ internal partial class Module
 		{
 			ch = value;
 		}
-		awc((std.String*)path, 1u, ch);
+		AppendChars((std.String*)path, 1u, ch);
 	}
 
 	public static bool IsSeparator(sbyte ch)
@@ -205,7 +205,7 @@ internal partial class Module
 		{
 			_Last = (std.String*)((byte*)_Last - 28);
 			_Dest = (std.String*)((byte*)_Dest - 28);
-			asb(_Dest, _Last, 0u, uint.MaxValue);
+			AssignString(_Dest, _Last, 0u, uint.MaxValue);
 		}
 		// Returns the start of the written range, which is the original _Dest minus 28 bytes per
 		// copied string.
@@ -278,7 +278,7 @@ internal partial class Module
 		// The count includes the terminating zero, so "abc" gives 4 bytes and the copy comes out
 		// terminated. The second and third arguments are never read.
 		uint length = strlen(_Ptr) + 1u;
-		sbyte* copy = (sbyte*)cgw(length);
+		sbyte* copy = (sbyte*)Allocate(length);
 		sbyte* target = copy;
 		// The loop copies byte by byte, terminator included, so the source must be
 		// zero-terminated.
@@ -501,16 +501,16 @@ internal partial class Module
 			return;
 		}
 		// The flag tells the cleanup block whether the copy finished. The cleanup step runs only
-		// when asb throws, and the exception still propagates afterwards.
+		// when AssignString throws, and the exception still propagates afterwards.
 		bool constructed = false;
 		try
 		{
 			*(int*)((byte*)_Ptr + 24) = 15;
 			*(int*)((byte*)_Ptr + 20) = 0;
 			*((byte*)_Ptr + 4) = 0;
-			// The target is set to the empty inline state before the copy. asb then writes into a
+			// The target is set to the empty inline state before the copy. AssignString then writes into a
 			// string that is already valid.
-			asb(_Ptr, _Val, 0u, uint.MaxValue);
+			AssignString(_Ptr, _Val, 0u, uint.MaxValue);
 			constructed = true;
 		}
 		finally
@@ -755,7 +755,7 @@ internal partial class Module
 
 	public static unsafe void SetPageID(DLPage* page, std.String* pgID)
 	{
-		asb((std.String*)((byte*)page + 4), pgID, 0u, uint.MaxValue);
+		AssignString((std.String*)((byte*)page + 4), pgID, 0u, uint.MaxValue);
 	}
 
 	public static unsafe int GetPageWidth(DLPage* page)
@@ -777,13 +777,13 @@ internal partial class Module
 		*(int*)((byte*)result + 24) = 15;
 		*(int*)((byte*)result + 20) = 0;
 		*((byte*)result + 4) = 0;
-		asb(result, (std.String*)((byte*)document + 4), 0u, uint.MaxValue);
+		AssignString(result, (std.String*)((byte*)document + 4), 0u, uint.MaxValue);
 		return result;
 	}
 
 	public static unsafe void SetDocumentID(DLDocument* document, std.String* docID)
 	{
-		asb((std.String*)((byte*)document + 4), docID, 0u, uint.MaxValue);
+		AssignString((std.String*)((byte*)document + 4), docID, 0u, uint.MaxValue);
 	}
 
 	public static unsafe std.PageMap.Iterator* GetZonePageIterator(DLZone* zone, std.PageMap.Iterator* result)
@@ -858,7 +858,7 @@ internal partial class Module
 
 	public static unsafe std.StringMap.Iterator* FindInStringMap(std.StringMap* map, std.StringMap.Iterator* result, std.String* _Keyval)
 	{
-		*(int*)result = cea(map, _Keyval);
+		*(int*)result = FindStringMapNode(map, _Keyval);
 		return result;
 	}
 
@@ -962,11 +962,11 @@ internal partial class Module
 
 	public static unsafe sbyte* CharAt(std.String* str, uint _Off)
 	{
-		// Any offset at or past the size, including one equal to the size, goes to cgo before the
+		// Any offset at or past the size, including one equal to the size, goes to ReportOutOfRange before the
 		// character is addressed.
 		if (*(uint*)((byte*)str + 20) <= _Off)
 		{
-			cgo((std._String_base*)str);
+			ReportOutOfRange((std._String_base*)str);
 		}
 		byte* data;
 		if (*(uint*)((byte*)str + 24) >= 16u)
