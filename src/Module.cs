@@ -13,16 +13,16 @@ internal partial class Module
 		int imp = *(int*)((byte*)error + 76);
 		if (imp == 0)
 		{
-			return bby((boost.system.system_error*)error);
+			return SystemErrorWhat((boost.system.system_error*)error);
 		}
 		// The extra data holds consecutive 28-byte strings at offsets 0, 28 and 56, and all three
 		// are passed on with the base message.
-		return bcn(bby((boost.system.system_error*)error), imp, imp + 28, imp + 56);
+		return BuildErrorMessage(SystemErrorWhat((boost.system.system_error*)error), imp, imp + 28, imp + 56);
 	}
 
 	public static unsafe sbyte* BasicFilesystemErrorWhat(boost.filesystem.BasicFilesystemError* error)
 	{
-		return bby((boost.system.system_error*)error);
+		return SystemErrorWhat((boost.system.system_error*)error);
 	}
 
 	public static unsafe void ReleaseErrorImpPtr(boost.ErrorImpPtr* pointer)
@@ -32,7 +32,7 @@ internal partial class Module
 		uint counter = *(uint*)((byte*)pointer + 4);
 		if (counter != 0u)
 		{
-			chp(counter);
+			ReleaseCounter(counter);
 		}
 	}
 
@@ -41,7 +41,7 @@ internal partial class Module
 		uint counter = *(uint*)((byte*)pointer + 4);
 		if (counter != 0u)
 		{
-			chp(counter);
+			ReleaseCounter(counter);
 		}
 	}
 
@@ -135,7 +135,7 @@ internal partial class Module
 		*(boost.filesystem.detail.DirItrImp**)pointer = p;
 		// The counter is built in the second word right after the raw pointer is stored, which
 		// keeps the two words matched.
-		cap((boost.detail.shared_count*)((byte*)pointer + 4), p);
+		ConstructSharedCount((boost.detail.shared_count*)((byte*)pointer + 4), p);
 		return pointer;
 	}
 
@@ -312,7 +312,7 @@ internal partial class Module
 		*(int*)((byte*)target + 4) = counter;
 		if (counter != 0)
 		{
-			chh(counter);
+			AddCounterReference(counter);
 		}
 		return target;
 	}
@@ -324,7 +324,7 @@ internal partial class Module
 		*(int*)((byte*)target + 4) = counter;
 		if (counter != 0)
 		{
-			chh(counter);
+			AddCounterReference(counter);
 		}
 		return target;
 	}
@@ -336,7 +336,7 @@ internal partial class Module
 		*(int*)((byte*)target + 4) = counter;
 		if (counter != 0)
 		{
-			chh(counter);
+			AddCounterReference(counter);
 		}
 		return target;
 	}
@@ -346,7 +346,7 @@ internal partial class Module
 		uint counter = *(uint*)((byte*)pointer + 4);
 		if (counter != 0u)
 		{
-			chp(counter);
+			ReleaseCounter(counter);
 		}
 	}
 
@@ -357,7 +357,7 @@ internal partial class Module
 		*(int*)((byte*)target + 4) = counter;
 		if (counter != 0)
 		{
-			chh(counter);
+			AddCounterReference(counter);
 		}
 		return target;
 	}
@@ -599,7 +599,7 @@ internal partial class Module
 		boost.filesystem.detail.DirItrImp* imp = *(boost.filesystem.detail.DirItrImp**)((byte*)counter + 12);
 		if (imp != null)
 		{
-			ccb(imp);
+			DestructDirItrImp(imp);
 			delete((void*)imp);
 		}
 	}
@@ -622,7 +622,7 @@ internal partial class Module
 	public static unsafe boost.ErrorImpPtr* ConstructErrorImpPtr(boost.ErrorImpPtr* pointer, boost.filesystem.FilesystemError.m_imp* p)
 	{
 		*(boost.filesystem.FilesystemError.m_imp**)pointer = p;
-		ccc((boost.detail.shared_count*)((byte*)pointer + 4), p);
+		ConstructSharedCount((boost.detail.shared_count*)((byte*)pointer + 4), p);
 		return pointer;
 	}
 
@@ -630,7 +630,7 @@ internal partial class Module
 	{
 		if (x != null)
 		{
-			ccb(x);
+			DestructDirItrImp(x);
 			delete((void*)x);
 		}
 	}
@@ -649,8 +649,8 @@ internal partial class Module
 
 	public static unsafe void* DestroyDirImp(boost.filesystem.detail.DirItrImp* imp, uint flags)
 	{
-		ccb(imp);
-		// Bit 0 of flags asks for the storage to be freed after ccb. Without it, only ccb runs and
+		DestructDirItrImp(imp);
+		// Bit 0 of flags asks for the storage to be freed after DestructDirItrImp. Without it, only DestructDirItrImp runs and
 		// the memory stays allocated.
 		if ((flags & 1u) != 0u)
 		{
@@ -671,7 +671,7 @@ internal partial class Module
 		boost.filesystem.FilesystemError.m_imp* imp = *(boost.filesystem.FilesystemError.m_imp**)((byte*)counter + 12);
 		if (imp != null)
 		{
-			ccl(imp);
+			DestructErrorImp(imp);
 			delete((void*)imp);
 		}
 	}
@@ -685,14 +685,14 @@ internal partial class Module
 	{
 		if (x != null)
 		{
-			ccl(x);
+			DestructErrorImp(x);
 			delete((void*)x);
 		}
 	}
 
 	public static unsafe void* DestroyErrorImp(boost.filesystem.FilesystemError.m_imp* imp, uint flags)
 	{
-		ccl(imp);
+		DestructErrorImp(imp);
 		if ((flags & 1u) != 0u)
 		{
 			delete((void*)imp);
@@ -729,7 +729,7 @@ internal partial class Module
 
 	public static unsafe DLRectShape* GetBoundingRect(DLPolygon* polygon, DLRectShape* rect)
 	{
-		apo(rect, (DLRectShape*)polygon);
+		CopyRectShape(rect, (DLRectShape*)polygon);
 		return rect;
 	}
 
