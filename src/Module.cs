@@ -93,8 +93,8 @@ internal partial class Module
 
 	public static unsafe boost.filesystem.Path* RemoveFilename(boost.filesystem.Path* path)
 	{
-		// Everything is erased from the position FilenamePosition returns up to the end. uint.MaxValue means
-		// "to the end".
+		// Everything is erased from the position FilenamePosition returns up to the end.
+		// uint.MaxValue means "to the end".
 		EraseString((std.String*)path, FilenamePosition((std.String*)path, *(uint*)((byte*)path + 20)), uint.MaxValue);
 		return path;
 	}
@@ -508,8 +508,8 @@ internal partial class Module
 			*(int*)((byte*)_Ptr + 24) = 15;
 			*(int*)((byte*)_Ptr + 20) = 0;
 			*((byte*)_Ptr + 4) = 0;
-			// The target is set to the empty inline state before the copy. AssignString then writes into a
-			// string that is already valid.
+			// The target is set to the empty inline state before the copy. AssignString then writes
+			// into a string that is already valid.
 			AssignString(_Ptr, _Val, 0u, uint.MaxValue);
 			constructed = true;
 		}
@@ -650,8 +650,8 @@ internal partial class Module
 	public static unsafe void* DestroyDirImp(boost.filesystem.detail.DirItrImp* imp, uint flags)
 	{
 		DestructDirItrImp(imp);
-		// Bit 0 of flags asks for the storage to be freed after DestructDirItrImp. Without it, only DestructDirItrImp runs and
-		// the memory stays allocated.
+		// Bit 0 of flags asks for the storage to be freed after DestructDirItrImp. Without it, only
+		// DestructDirItrImp runs and the memory stays allocated.
 		if ((flags & 1u) != 0u)
 		{
 			delete((void*)imp);
@@ -962,8 +962,8 @@ internal partial class Module
 
 	public static unsafe sbyte* CharAt(std.String* str, uint _Off)
 	{
-		// Any offset at or past the size, including one equal to the size, goes to ReportOutOfRange before the
-		// character is addressed.
+		// Any offset at or past the size, including one equal to the size, goes to ReportOutOfRange
+		// before the character is addressed.
 		if (*(uint*)((byte*)str + 20) <= _Off)
 		{
 			ReportOutOfRange((std._String_base*)str);
