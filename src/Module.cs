@@ -159,7 +159,7 @@ internal partial class Module
 		uint byteCount = (uint)((_Last - _First) * 4);
 		// memmove is used so that overlapping ranges still copy correctly. The result points one
 		// past the last written element of _Dest.
-		return (DLZone**)((byte*)memmove((void*)_Dest, (void*)_First, byteCount) + byteCount);
+		return (DLZone**)((byte*)memmove(_Dest, _First, byteCount) + byteCount);
 	}
 
 	public static unsafe std.bidirectional_iterator_tag* IteratorCategory(std.bidirectional_iterator_tag* tag, std.StringList.ConstIterator* iterator)
@@ -517,7 +517,7 @@ internal partial class Module
 		{
 			if (!constructed)
 			{
-				delete((void*)_Ptr, (void*)_Ptr);
+				delete(_Ptr, _Ptr);
 			}
 		}
 	}
@@ -600,7 +600,7 @@ internal partial class Module
 		if (imp != null)
 		{
 			DestructDirItrImp(imp);
-			delete((void*)imp);
+			delete(imp);
 		}
 	}
 
@@ -631,7 +631,7 @@ internal partial class Module
 		if (x != null)
 		{
 			DestructDirItrImp(x);
-			delete((void*)x);
+			delete(x);
 		}
 	}
 
@@ -654,9 +654,9 @@ internal partial class Module
 		// DestructDirItrImp runs and the memory stays allocated.
 		if ((flags & 1u) != 0u)
 		{
-			delete((void*)imp);
+			delete(imp);
 		}
-		return (void*)imp;
+		return imp;
 	}
 
 	public static unsafe boost.detail.sp_any_pointer* InitAnyPointer(boost.detail.sp_any_pointer* pointer, boost.filesystem.FilesystemError.m_imp* imp)
@@ -672,7 +672,7 @@ internal partial class Module
 		if (imp != null)
 		{
 			DestructErrorImp(imp);
-			delete((void*)imp);
+			delete(imp);
 		}
 	}
 
@@ -686,7 +686,7 @@ internal partial class Module
 		if (x != null)
 		{
 			DestructErrorImp(x);
-			delete((void*)x);
+			delete(x);
 		}
 	}
 
@@ -695,9 +695,9 @@ internal partial class Module
 		DestructErrorImp(imp);
 		if ((flags & 1u) != 0u)
 		{
-			delete((void*)imp);
+			delete(imp);
 		}
-		return (void*)imp;
+		return imp;
 	}
 
 	public static unsafe void InitStaticCategory1()
@@ -997,14 +997,12 @@ internal partial class Module
 
 	public static unsafe uint Find(std.String* str, sbyte* _Ptr, uint _Off)
 	{
-		uint count = strlen(_Ptr);
-		return Find(str, _Ptr, _Off, count);
+		return Find(str, _Ptr, _Off, strlen(_Ptr));
 	}
 
 	public static unsafe uint ReverseFind(std.String* str, sbyte* _Ptr, uint _Off)
 	{
-		uint count = strlen(_Ptr);
-		return ReverseFind(str, _Ptr, _Off, count);
+		return ReverseFind(str, _Ptr, _Off, strlen(_Ptr));
 	}
 
 	public static unsafe std.StringMapNodeAllocator* InitMapAllocator(std.StringMapNodeAllocator* allocator)
